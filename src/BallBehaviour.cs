@@ -29,8 +29,9 @@ public class BallBehaviour : MonoBehaviour
 
 
         // In instruction mode, only RoseGoldSpawner runs. Otherwise, the two Spawner calls run in
-        // this order.
-        if (GameManager.instruction == false)
+        // this order. Neither runs while an InstructionSceneManager is live: that level spawns its
+        // own pickups.
+        if (GameManager.instruction == false && InstructionSceneManager.Instance == null)
         {
 
             game.Spawner(60);
@@ -38,7 +39,7 @@ public class BallBehaviour : MonoBehaviour
 
         }
 
-        if (GameManager.instruction == true)
+        if (GameManager.instruction == true && InstructionSceneManager.Instance == null)
         {
            
             game.RoseGoldSpawner(70);
@@ -175,11 +176,18 @@ public class BallBehaviour : MonoBehaviour
     }
 
     /// <summary>
-    /// All obstacle handling is passed to GameManager when the ball leaves a trigger, not when it
-    /// enters.
+    /// All obstacle handling is passed to the live InstructionSceneManager, else to GameManager,
+    /// when the ball leaves a trigger, not when it enters.
     /// </summary>
     void OnTriggerExit(Collider other)
     {
-        game.Collisiion(other);
+        if (InstructionSceneManager.Instance != null)
+        {
+            InstructionSceneManager.Instance.Collisiion(other);
+        }
+        else
+        {
+            game.Collisiion(other);
+        }
     }
 }

@@ -379,12 +379,10 @@ public class GameManager : MonoBehaviour
         Application.Quit();
     }
     /// <summary>
-    /// OnApplicationPause is called first so the current speed is saved. The resume buttons are
-    /// then hidden again and the saved speed restored.
+    /// The resume buttons are hidden again and the speed saved when Pause was pressed is restored.
     /// </summary>
     public void ResumeGame()
     {
-        OnApplicationPause(false);
         gamePaused = false;
         backgroundMusic.Play();
         pauseButton.SetActive(true);

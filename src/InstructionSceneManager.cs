@@ -43,7 +43,7 @@ public class InstructionSceneManager : MonoBehaviour {
 	public AudioClip track3;
 	public AudioClip track4;
 
-	public static bool gamePaused;
+	public static bool gamePaused { get { return GameManager.gamePaused; } set { GameManager.gamePaused = value; } }
 	public static int goldScores;
 
 	public GameObject pauseButton;
@@ -58,8 +58,8 @@ public class InstructionSceneManager : MonoBehaviour {
 	public GameObject rosegoldlObject;
 	public GameObject undeadObject;
 	public static bool loadAd;
-	public static GameManager Instance;
-	public static float moveSpeed;
+	public static InstructionSceneManager Instance;
+	public static float moveSpeed { get { return GameManager.moveSpeed; } set { GameManager.moveSpeed = value; } }
 	public static float hp;
 	public Text hpInfo;
 	private float distanceToBall;
@@ -159,9 +159,6 @@ public class InstructionSceneManager : MonoBehaviour {
 
 		LanguageCheck ();
 
-		// Places a 3x3 wall of green pickups 90 units behind the player (60 base plus 30), before
-		// the player exists.
-		BLockSpawner (30.0f, greenObject);
 		StartCoroutine ("Countdown");
 
 		if (!gamePaused) 
@@ -173,6 +170,7 @@ public class InstructionSceneManager : MonoBehaviour {
 		distanceToBall = 60.0f;
 		gamePaused = false;
 		changeLevel = false;
+		GameManager.gameOver = false;
 		score = 0;
 
 		backgroundMusic = GetComponent<AudioSource> ();
@@ -197,8 +195,10 @@ public class InstructionSceneManager : MonoBehaviour {
 		// instantiates nothing and the next line fails.
 		SwitchPlayer ((ObjectEnum)PlayerPrefs.GetInt ("SelectedObject"));
 		rig = player.GetComponent<Rigidbody> ();
+		// Places a 3x3 wall of green pickups 90 units behind the player (60 base plus 30).
+		BLockSpawner (30.0f, greenObject);
 		MuteChecker ();
-		Instance = GameManager.Instance;
+		Instance = this;
 	}
 
 	void Update()
@@ -212,7 +212,7 @@ public class InstructionSceneManager : MonoBehaviour {
 			moveSpeed = 0.0f;
 			// Runs every frame while the level is ending, so Invoke is queued repeatedly; each
 			// loads the game-over scene after 2 seconds.
-			Invoke ("GameScene", 2f);
+			Invoke ("GameOverScene", 2f);
 
 			if (PlayerPrefs.GetInt ("Highscore") < score) 
 			{
@@ -334,7 +334,7 @@ public class InstructionSceneManager : MonoBehaviour {
 		
 		if (c.gameObject.tag == "Red") 
 		{
-			GameManager.score -= 1; 
+			score -= 1; 
 			Spawner (distanceToBall, greenObject);
 			DestroyObject (c.gameObject.transform.parent.gameObject);
 		} 
@@ -365,7 +365,7 @@ public class InstructionSceneManager : MonoBehaviour {
 		
 		if(c.gameObject.tag == "Gold")
 		{
-			GameManager.score += increment;
+			score += increment;
 			// Reloads saved gold before adding, so the stored total grows by the character's
 			// increment, e.g. 1 for platinum becomes 2.
 			GameManager.goldScores = PlayerPrefs.GetInt ("Gold");
@@ -383,12 +383,14 @@ public class InstructionSceneManager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Places one prefab a given distance behind the player at height 4.
+	/// Places one prefab a given distance behind the player at height 4, under an empty parent
+	/// that a hit destroys.
 	/// </summary>
 	public void Spawner(float distance, GameObject prefab)
 	{
 		GameObject obj = Instantiate (prefab);
 		obj.transform.position = new Vector3 (rig.transform.position.x - distance, 4f, 0f);
+		obj.transform.SetParent (new GameObject ().transform);
 	}
 
 	/// <summary>

@@ -63,9 +63,8 @@ public class SnapScroll : MonoBehaviour {
             // Each panel sits one panel width plus one screen width right of the previous one,
             // measured by the first panel's width.
             panArray[i].GetComponent<RectTransform>().localPosition = new Vector2(panArray[i - 1].GetComponent<RectTransform>().localPosition.x + panArray[0].GetComponent<RectTransform>().sizeDelta.x + Screen.width, 0);
-            // The snap target is the negated position of the previous panel, not this one;
-            // panPos[0] stays at zero.
-            panPos[i] = -panArray[i - 1].GetComponent<RectTransform>().localPosition;
+            // The snap target is the negated position of this panel; panPos[0] stays at zero.
+            panPos[i] = -panArray[i].GetComponent<RectTransform>().localPosition;
         }
     }
 
@@ -89,9 +88,10 @@ public class SnapScroll : MonoBehaviour {
             //Handle panel scale
             float scale = Mathf.Clamp(1 / (distance / panOffset) * scaleOffset, 0.5f, 1f);
 
-            // The computed scale is stored but never applied to the panel here.
+            // The computed scale is applied to the panel.
             pansScale[i].x = Mathf.SmoothStep(panArray[i].transform.localScale.x, scale, 6 * Time.fixedDeltaTime);
             pansScale[i].y = Mathf.SmoothStep(panArray[i].transform.localScale.y, scale, 6 * Time.fixedDeltaTime);
+            panArray[i].transform.localScale = pansScale[i];
       
         }
 
