@@ -72,4 +72,110 @@ public class GameTests : Play
         Run("wait 0.2");
         Assert.Equal("GameOverScene", Engine.sceneName);
     }
+
+    [Fact]
+    public void PauseStopsTheRunResumeGoesOnAndTheButtonsMuteMenuAndExit()
+    {
+        StartRun(0, 1);
+        Run("click Unmute");
+        Assert.False(GameManager.Instance.GetComponent<AudioSource>().mute);
+        Run("click Pause");
+        Assert.DoesNotContain("Pause:", screen);
+        Assert.Contains("Resume: RESUME\n", screen);
+        Assert.Contains("Menu: MAIN MENU\n", screen);
+        Assert.Contains("Exit: QUIT\n", screen);
+        float x = NextRow()[0].transform.position.x;
+        Run("press w", "wait 1");
+        Assert.Contains("player: (45.0, 0.0, 0.0)\n", screen);
+        Assert.Equal(x, NextRow()[0].transform.position.x);
+        Run("click Resume", "wait 0.2");
+        Assert.Contains("Pause: PAUSE\n", screen);
+        Assert.DoesNotContain("Resume:", screen);
+        Assert.True(NextRow()[0].transform.position.x > x + 5f);
+        Run("click Pause", "click Menu");
+        Assert.Equal("MenuScene", Engine.sceneName);
+        StartRun(0, 1);
+        Run("click Mute");
+        Assert.True(GameManager.Instance.GetComponent<AudioSource>().mute);
+        Assert.Equal(0, PlayerPrefs.GetInt("BackAudioState"));
+        Run("click Pause", "click Exit");
+        Assert.True(Engine.quit);
+    }
+
+    [Fact]
+    public void PlatinumAndSpaceBallsSpawnAndScoreTheirOwnRows()
+    {
+        StartRun(2, 1);
+        Assert.NotNull(Player().GetComponent<PlatinumBallBehaviour>());
+        Assert.Equal(15f, NextRow()[0].transform.position.x, 2.0);
+        Next("Green");
+        int score = GameManager.score;
+        Take("Green");
+        Assert.Equal(score + 2, GameManager.score);
+        Run("click Pause", "click Menu");
+        StartRun(3, 1);
+        Assert.NotNull(Player().GetComponent<SpaceSphereBehaviour>());
+        Assert.Equal(100, GameManager.score);
+        Next("Green");
+        score = GameManager.score;
+        Take("Green");
+        Assert.Equal(score + 1, GameManager.score);
+    }
+
+    void PlayToGameOver()
+    {
+        while (!GameManager.gameOver)
+        {
+            Next("Bomb");
+            Take("Bomb");
+        }
+        Run("wait 2.1");
+        Assert.Equal("GameOverScene", Engine.sceneName);
+    }
+
+    [Fact]
+    public void GameOverShowsItsLabelsAndTheAdAndRoutesItsButtons()
+    {
+        StartRun(0, 1);
+        PlayToGameOver();
+        Assert.Contains("GameOver: GAME OVER\n", Run("wait 0.7"));
+        Assert.Contains("Replay: REPLAY\n", screen);
+        Assert.DoesNotContain("shown", output.ToString());
+        Run("wait 0.4");
+        Assert.Contains("Interstitial ad ca-app-pub-0000000000000000/0000000000 shown", output.ToString());
+        PlayerPrefs.SetInt("Language", 1);
+        Run("click Replay");
+        Assert.Equal("SplashScreen", Engine.sceneName);
+        Run("wait 3", "wait 3.1");
+        PlayToGameOver();
+        Assert.Contains("GameOver: 游戏结束\n", Run("wait 0.1"));
+        Run("click MainMenu");
+        Assert.Equal("MenuScene", Engine.sceneName);
+        Run("click Play", "wait 3", "wait 3.1");
+        PlayToGameOver();
+        Run("click Quit");
+        Assert.True(Engine.quit);
+    }
+
+    [Fact]
+    public void PlatformsRecycleBombsExplodeAndPickupsRunTheirEffect()
+    {
+        StartRun(0, 1);
+        Run("wait 2");
+        float[] xs = Shown().Where(go => go.name == "Platform(Clone)").Select(go => go.transform.position.x).OrderByDescending(x => x).ToArray();
+        Assert.Equal(10, xs.Length);
+        Assert.True(xs[0] <= 30.5f);
+        for (int i = 1; i < xs.Length; i++)
+            Assert.Equal(xs[i - 1] - 15f, xs[i], 0.01);
+        Next("Green");
+        Take("Green");
+        Next("Bomb");
+        int explosions = Shown().Count(go => go.name == "Explosion(Clone)");
+        Take("Bomb");
+        Vector3 ball = Player().transform.position;
+        GameObject explosion = Shown().Last(go => go.name == "Explosion(Clone)");
+        Assert.Equal(explosions + 1, Shown().Count(go => go.name == "Explosion(Clone)"));
+        Assert.Equal(ball.y, explosion.transform.position.y);
+        Assert.Equal(ball.z, explosion.transform.position.z);
+    }
 }

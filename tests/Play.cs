@@ -86,7 +86,7 @@ public abstract class Play : IDisposable
     }
 
     /// <summary>
-    /// Takes greens, else other harmless cells, until the next row holds a cell with the tag.
+    /// Takes the nearest harmless cell of each row until the next row holds a cell with the tag.
     /// </summary>
     protected void Next(string tag)
     {
@@ -96,13 +96,15 @@ public abstract class Play : IDisposable
     }
 
     /// <summary>
-    /// Moves the ball one lane at a time, by keys, into the lane of the next row's first cell
-    /// with one of the tags, in their order, and lets that cell reach the ball. Returns its tag.
+    /// Moves the ball one lane at a time, by keys, into the lane of the next row's nearest cell
+    /// with one of the tags, and lets that cell reach the ball. Returns its tag.
     /// </summary>
     protected string Take(params string[] tags)
     {
         List<GameObject> row = NextRow();
-        GameObject cell = tags.SelectMany(tag => row.Where(go => go.tag == tag)).FirstOrDefault();
+        Vector3 ball = Player().transform.position;
+        GameObject cell = row.Where(go => tags.Contains(go.tag))
+            .OrderBy(go => Math.Abs(go.transform.position.y - ball.y) + Math.Abs(go.transform.position.z - ball.z)).FirstOrDefault();
         Assert.True(cell != null, "no " + string.Join(" or ", tags) + " in the next row: " + string.Join(" ", row.Select(go => go.tag)));
         Vector3 target = cell.transform.position;
         for (int step = 0; step < 4; step++)
