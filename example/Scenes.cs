@@ -207,7 +207,8 @@ public static class Scenes
             }
             if (tag.StartsWith("Green") || tag.StartsWith("Gold"))
             {
-                pickup.AddComponent<Animator>();
+                // The effect's Animator stays off until a collision starts it.
+                pickup.AddComponent<Animator>().enabled = false;
                 pickup.AddComponent<CollisionEffect>();
             }
             fields[pickups[i, 0]] = pickup;
@@ -216,6 +217,8 @@ public static class Scenes
         fields["playerObject2"] = Ball<BallBehaviour>("Ball2", fields);
         fields["playerObjectPlatinum"] = Ball<PlatinumBallBehaviour>("PlatinumBall", fields);
         fields["spaceObject"] = Ball<SpaceSphereBehaviour>("SpaceBall", fields);
+        // The undead ball plays by the game's rules, where its three extra lives count.
+        fields["undeadObject"] = Ball<BallBehaviour>("UndeadBall", fields);
         T level = Inspect(manager.AddComponent<T>(), fields);
         Inspect(Obj("Pauser", null).AddComponent<Pauser>(), fields);
         Obj("Tminus", null).AddComponent<Tminus>();

@@ -11,8 +11,7 @@ public class CollisionEffect : MonoBehaviour
 
     private void OnCollisionEnter(Collision collision)
     {
-        // On any collision, this activates the animator's own GameObject, which is the same object
-        // this script is on.
-        animator.gameObject.active = true;
+        // On any collision, this starts the animator of the object this script is on.
+        animator.enabled = true;
     }
 }

@@ -160,7 +160,7 @@ public class GameManager : MonoBehaviour
 
             case ObjectEnum.UNDEAD_OBJECT:
                 PlayerPrefs.SetInt("SelectedObject", 4);
-                player = Instantiate(spaceObject);
+                player = Instantiate(undeadObject);
                 increment = 1;
                 score = 100;
                 hp = 3;
@@ -197,7 +197,7 @@ public class GameManager : MonoBehaviour
         gameOver = false;
         score = 0;
         backgroundMusic = GetComponent<AudioSource>();
-        switch ((int)Mathf.Round(Random.Range(0, 4)))
+        switch ((int)Mathf.Round(Random.Range(0, 5)))
         {
             case 0:
                 backgroundMusic.clip = track1;
@@ -298,7 +298,7 @@ public class GameManager : MonoBehaviour
                 {
                     shieldedFuction();
                 }
-                while (moveSpeed <= 30)
+                if (moveSpeed <= 30)
                     moveSpeed += 0.03f;
 
                 // A negative score ends the run immediately and loads the menu instead of the game
@@ -934,7 +934,7 @@ public class GameManager : MonoBehaviour
                 l1 = two;
             }
 
-            if (l1 == three && l2 == three || l3 == three)
+            if (l1 == three || l2 == three || l3 == three)
             {
                 if (l1 == one || l2 == one || l3 == one)
                 {
@@ -1072,11 +1072,11 @@ public class GameManager : MonoBehaviour
                 l1 = two;
             }
 
-            if (l1 == three && l2 == three && l3 == three)
+            if (l1 == three || l2 == three || l3 == three)
             {
                 if (l1 == one || l2 == one || l3 == one)
                 {
-                    l2 = s5;
+                    l2 = two;
                 }
             }
 
@@ -1546,7 +1546,7 @@ public class GameManager : MonoBehaviour
                     stone4 = Instantiate(redObject2);
                     break;
                 case 2:
-                    stone4 = Instantiate(greenObject);
+                    stone4 = Instantiate(greenObject2);
                     break;
                 case 3:
                     stone4 = Instantiate(bombObject);

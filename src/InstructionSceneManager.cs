@@ -141,8 +141,7 @@ public class InstructionSceneManager : MonoBehaviour {
 
 		case ObjectEnum.UNDEAD_OBJECT:
 			PlayerPrefs.SetInt ("SelectedObject", 4);
-			// Undead reuses the space prefab; only score and the three extra lives differ.
-			player = Instantiate (spaceObject);
+			player = Instantiate (undeadObject);
 			increment = 1;
 			score = 100;
 			hp = 3.0f;
@@ -221,8 +220,7 @@ public class InstructionSceneManager : MonoBehaviour {
 		} 
 		else if (changeLevel == false) 
 		{
-			// Finishes in one frame, so the speed jumps past 30 at once rather than ramping.
-			while (moveSpeed <= 30.0f) 
+			if (moveSpeed <= 30.0f) 
 			{
 				moveSpeed += 0.03f;
 			}
@@ -273,8 +271,8 @@ public class InstructionSceneManager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Called by Unity on both focus loss and return, and by ResumeGame, so pause or resume alike
-	/// show the pause menu and save the current speed.
+	/// Called by Unity on both focus loss and return, so pause or resume alike show the pause menu
+	/// and save the current speed.
 	/// </summary>
 	public void OnApplicationPause(bool pause)
 	{
@@ -305,9 +303,6 @@ public class InstructionSceneManager : MonoBehaviour {
 
 	public void ResumeGame()
 	{
-		// This call saves the speed and shows the pause buttons; the lines below then hide them
-		// again, so the order matters.
-		OnApplicationPause (false);
 		gamePaused = false;
 		backgroundMusic.Play ();
 		pauseButton.SetActive (true);

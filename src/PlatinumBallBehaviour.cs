@@ -362,7 +362,7 @@ public class PlatinumBallBehaviour : MonoBehaviour
 
         if (goldSpawn3 <= 1)
             randomSpawn9 = r;
-        else if (redSpawn3 > 1 && redSpawn3 <= 2)
+        else if (goldSpawn3 > 1 && goldSpawn3 <= 2)
             randomSpawn9 = r;
         else if (goldSpawn3 > 2 && goldSpawn3 <= 3)
             randomSpawn9 = g;
@@ -467,9 +467,7 @@ public class PlatinumBallBehaviour : MonoBehaviour
 
         if (randomSpawn == r && randomSpawn2 == r && randomSpawn3 == r)
             randomSpawn = g;
-        // && binds tighter than ||, so this fires when the first two are both bombs, or when the
-        // third is a bomb.
-        if (randomSpawn == b && randomSpawn2 == b || randomSpawn3 == b)
+        if (randomSpawn == b || randomSpawn2 == b || randomSpawn3 == b)
             if (randomSpawn == r || randomSpawn2 == r || randomSpawn3 == r)
                 randomSpawn2 = g;
 
@@ -545,7 +543,7 @@ public class PlatinumBallBehaviour : MonoBehaviour
 
         if (randomSpawn4 == r && randomSpawn5 == r && randomSpawn6 == r)
             randomSpawn4 = g;
-        if (randomSpawn4 == b && randomSpawn5 == b && randomSpawn6 == b)
+        if (randomSpawn4 == b || randomSpawn5 == b || randomSpawn6 == b)
             if (randomSpawn4 == r || randomSpawn5 == r || randomSpawn6 == r)
                 randomSpawn5 = rO;
 
@@ -710,7 +708,7 @@ public class PlatinumBallBehaviour : MonoBehaviour
 
         if (goldSpawn3 <= 1)
             randomSpawn9 = r;
-        else if (redSpawn3 > 1 && redSpawn3 <= 2)
+        else if (goldSpawn3 > 1 && goldSpawn3 <= 2)
             randomSpawn9 = r;
         else if (goldSpawn3 > 2 && goldSpawn3 <= 3)
             randomSpawn9 = g;

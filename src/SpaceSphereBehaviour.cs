@@ -456,7 +456,7 @@ public class SpaceSphereBehaviour : MonoBehaviour {
 
             num25 = num10;
         }
-        else if (num3 > 1.0f && num3 <= 2.0f) {
+        else if (num9 > 1.0f && num9 <= 2.0f) {
 
             num25 = num10;
         }
@@ -630,9 +630,7 @@ public class SpaceSphereBehaviour : MonoBehaviour {
             num15 = num11;
         }
 
-        // && binds tighter than ||, so this fires when the first two are both bombs or when the
-        // third is a bomb.
-        if (num15 == num12 && num16 == num12 || num17 == num12) {
+        if (num15 == num12 || num16 == num12 || num17 == num12) {
 
             if (num15 == num10 || num16 == num10 || num17 == num10) {
 
@@ -751,7 +749,7 @@ public class SpaceSphereBehaviour : MonoBehaviour {
             num18 = num11;
         }
 
-        if (num18 == num12 && num19 == num12 && num20 == num12) {
+        if (num18 == num12 || num19 == num12 || num20 == num12) {
 
             if (num18 == num10 || num19 == num10 || num20 == num10) {
 
@@ -953,7 +951,7 @@ public class SpaceSphereBehaviour : MonoBehaviour {
 
             num25 = num10;
         }
-        else if (num3 > 1.0f && num3 <= 2.0f) {
+        else if (num9 > 1.0f && num9 <= 2.0f) {
 
             num25 = num10;
         }

@@ -47,6 +47,10 @@ public class GameTests : Play
     public void RunScoresPickupsLosesHpToABombEndsOnTheNextAndSavesTheHighScore()
     {
         StartRun(0, 1);
+        float speed = GameManager.moveSpeed;
+        Assert.InRange(speed, 15f, 25f);
+        Run("wait 1");
+        Assert.Equal(speed + 1.8f, GameManager.moveSpeed, 0.1);
         Assert.Equal("Green", Take("Green"));
         Assert.Equal(1, GameManager.score);
         Next("Red");
@@ -88,7 +92,7 @@ public class GameTests : Play
         Run("press w", "wait 1");
         Assert.Contains("player: (45.0, 0.0, 0.0)\n", screen);
         Assert.Equal(x, NextRow()[0].transform.position.x);
-        Run("click Resume", "wait 0.2");
+        Run("click Resume", "wait 0.5");
         Assert.Contains("Pause: PAUSE\n", screen);
         Assert.DoesNotContain("Resume:", screen);
         Assert.True(NextRow()[0].transform.position.x > x + 5f);
@@ -112,6 +116,7 @@ public class GameTests : Play
         int score = GameManager.score;
         Take("Green");
         Assert.Equal(score + 2, GameManager.score);
+        AssertGoldIsRare(Player());
         Run("click Pause", "click Menu");
         StartRun(3, 1);
         Assert.NotNull(Player().GetComponent<SpaceSphereBehaviour>());
@@ -120,6 +125,23 @@ public class GameTests : Play
         score = GameManager.score;
         Take("Green");
         Assert.Equal(score + 1, GameManager.score);
+        AssertGoldIsRare(Player());
+        Run("click Pause", "click Menu");
+        StartRun(4, 1);
+        Assert.Equal("UndeadBall(Clone)", Player().name);
+        Assert.Contains("Hp: 4\n", screen);
+    }
+
+    // A hundred rows of each spawner hold a few gold pickups at most.
+    static void AssertGoldIsRare(GameObject ball)
+    {
+        foreach (string spawner in new[] { "Spawner", "Spawner2" })
+        {
+            int gold = Shown().Count(go => go.tag.StartsWith("Gold"));
+            for (int i = 0; i < 100; i++)
+                ball.SendMessage(spawner, 0f);
+            Assert.InRange(Shown().Count(go => go.tag.StartsWith("Gold")) - gold, 0, 5);
+        }
     }
 
     void PlayToGameOver()

@@ -57,6 +57,7 @@ public class TutorialTests : Play
         Run("click Instructions");
         Assert.Equal("InstructionScene", Engine.sceneName);
         Run("wait 0.1");
+        Assert.InRange(InstructionSceneManager.moveSpeed, 15f, 16f);
         Assert.Contains("Pause: PAUSE\n", screen);
         Assert.Contains("player: (45.0, 0.0, 0.0)\n", screen);
         Assert.All(NextRow(), go => Assert.Equal(-45f, go.transform.position.x));
