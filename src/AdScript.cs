@@ -48,11 +48,8 @@ public class AdScript : MonoBehaviour
 
         string adUnitId = "ca-app-pub-0000000000000000/0000000000";
 
-
-        string adUnitIdAYO = adUnitId;
-
         /* initialize interstitial bolmaq bilen berabar*/
-        this.interstitial = new InterstitialAd(adUnitIdAYO);
+        this.interstitial = new InterstitialAd(adUnitId);
 
         AdRequest request = new AdRequest.Builder().Build();
 

@@ -197,7 +197,7 @@ public class GameManager : MonoBehaviour
         gameOver = false;
         score = 0;
         backgroundMusic = GetComponent<AudioSource>();
-        switch ((int)Mathf.Round(Random.Range(0, 5)))
+        switch (Random.Range(0, 5))
         {
             case 0:
                 backgroundMusic.clip = track1;

@@ -175,7 +175,7 @@ public class InstructionSceneManager : MonoBehaviour {
 		backgroundMusic = GetComponent<AudioSource> ();
 
 		// Random.Range with ints returns 0 to 3, so each of the four tracks can play.
-		switch(Mathf.RoundToInt (Random.Range (0, 4))){
+		switch(Random.Range (0, 4)){
 		case 0:
 			backgroundMusic.clip = track1; 
 			break;

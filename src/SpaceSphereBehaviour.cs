@@ -379,20 +379,20 @@ public class SpaceSphereBehaviour : MonoBehaviour {
         float num9 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
 
         // Codes used by the switches below: 1 red, 2 green, 3 bomb, 4 gold, 5 rose-gold.
-        int num10 = (int)1; //sphere or cube
-        int num11 = (int)2;
-        int num12 = (int)3;
-        int num13 = (int)4;
-        int num14 = (int)5;
-        int num15 = (int)0;
-        int num16 = (int)0;
-        int num17 = (int)0;
-        int num18 = (int)0;
-        int num19 = (int)0;
-        int num20 = (int)0;
-        int num23 = (int)0;
-        int num24 = (int)0;
-        int num25 = (int)0;
+        int num10 = 1; //sphere or cube
+        int num11 = 2;
+        int num12 = 3;
+        int num13 = 4;
+        int num14 = 5;
+        int num15 = 0;
+        int num16 = 0;
+        int num17 = 0;
+        int num18 = 0;
+        int num19 = 0;
+        int num20 = 0;
+        int num23 = 0;
+        int num24 = 0;
+        int num25 = 0;
 
 
 
@@ -882,10 +882,10 @@ public class SpaceSphereBehaviour : MonoBehaviour {
         float num8 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
         float num9 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
 
-        int num10 = (int)1; //sphere or cube
-        int num11 = (int)2;
-        int num12 = (int)3;
-        int num13 = (int)4;
+        int num10 = 1; //sphere or cube
+        int num11 = 2;
+        int num12 = 3;
+        int num13 = 4;
 
         //cubes
         int num15 = 0;

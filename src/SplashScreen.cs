@@ -17,11 +17,11 @@ public class SplashScreen : MonoBehaviour {
     private void Start() {
 
         // 0 selects English and 1 Chinese. Any other value leaves the label's existing text.
-        if (PlayerPrefs.GetInt("Language") == (int)0) {
+        if (PlayerPrefs.GetInt("Language") == 0) {
 
             loadMessage.text = messageEn;
         }
-        else if(PlayerPrefs.GetInt("Language")==(int)1) {
+        else if(PlayerPrefs.GetInt("Language")==1) {
 
             loadMessage.text = messageCh;
         }
