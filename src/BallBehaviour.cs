@@ -183,11 +183,11 @@ public class BallBehaviour : MonoBehaviour
     {
         if (InstructionSceneManager.Instance != null)
         {
-            InstructionSceneManager.Instance.Collisiion(other);
+            InstructionSceneManager.Instance.Collision(other);
         }
         else
         {
-            game.Collisiion(other);
+            game.Collision(other);
         }
     }
 }

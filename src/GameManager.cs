@@ -72,7 +72,7 @@ public class GameManager : MonoBehaviour
     private AudioSource backgroundMusic;
     private int increment;
 
-    private float timeLable;
+    private float timeLabel;
     public Text instructionText;
     public Text pauseT;
     public Text resumeT;
@@ -94,7 +94,7 @@ public class GameManager : MonoBehaviour
     string enUnmuteAudio = "UNMUTE AUDIO";
     string chUnmuteAudio = "开录音";
 
-    string instruciotnSwipeMessage = "Use swipes to move the ball";
+    string instructionSwipeMessage = "Use swipes to move the ball";
     string instructionGoldCoins1 = "Collect gold coins to increase your highscore and to increase your gold ballance.";
     string instructionGoldCoins2 = "You can further use your coins ballance to unlock new characters";
     string rosegoldInstruction = "Try to grab these spheres.They would spawn gold in the next row";
@@ -176,7 +176,7 @@ public class GameManager : MonoBehaviour
     {
         shieldTime = 10;
         shielded = false;
-        timeLable = 7;
+        timeLabel = 7;
         instructionText.gameObject.SetActive(false);
         pauseButton.SetActive(true);
         exitButton.SetActive(false);
@@ -184,7 +184,7 @@ public class GameManager : MonoBehaviour
         menuButton.SetActive(false);
         LanguageCheck();
 
-        // timeLable starts at 7, so the first tutorial message is counted from Start and shows for
+        // timeLabel starts at 7, so the first tutorial message is counted from Start and shows for
         // up to 7 seconds.
         StartCoroutine("Countdown");
         if (gamePaused == false)
@@ -229,7 +229,7 @@ public class GameManager : MonoBehaviour
         if (PlayerPrefs.GetInt("Highscore") == 0)
         {
             instruction = true;
-            instructionText.text = instruciotnSwipeMessage;
+            instructionText.text = instructionSwipeMessage;
             StartCoroutine("Tmin");
         }
 
@@ -237,10 +237,10 @@ public class GameManager : MonoBehaviour
     void Update()
     {
         // Messages appear only after Tminus.countdownFinished is set. Each one hides once
-        // timeLable passes 0, and the next is loaded at exactly 0.
+        // timeLabel passes 0, and the next is loaded at exactly 0.
         if (instruction == true && Tminus.countdownFinished == true)
         {
-            if (timeLable > 0)
+            if (timeLabel > 0)
             {
                 instructionText.gameObject.SetActive(true);
             }
@@ -249,28 +249,28 @@ public class GameManager : MonoBehaviour
                 instructionText.gameObject.SetActive(false);
                 // The current text decides the next step: swipe, then gold coins 1, then gold
                 // coins 2. The rose-gold text leads to the closing line.
-                if (instructionText.text == instruciotnSwipeMessage)
+                if (instructionText.text == instructionSwipeMessage)
                 {
-                    if (timeLable == 0)
+                    if (timeLabel == 0)
                     {
                         instructionText.text = instructionGoldCoins1;
-                        timeLable = 3;
+                        timeLabel = 3;
                     }
                 }
                 else if (instructionText.text == instructionGoldCoins1)
                 {
-                    if (timeLable == 0)
+                    if (timeLabel == 0)
                     {
                         instructionText.text = instructionGoldCoins2;
-                        timeLable = 3;
+                        timeLabel = 3;
                     }
                 }
                 else if (instructionText.text == rosegoldInstruction)
                 {
-                    if (timeLable == 0)
+                    if (timeLabel == 0)
                     {
                         instructionText.text = "All right, let the game begin";
-                        timeLable = 3;
+                        timeLabel = 3;
                     }
                 }
             }
@@ -296,7 +296,7 @@ public class GameManager : MonoBehaviour
             {
                 if (shielded == true)
                 {
-                    shieldedFuction();
+                    shieldedFunction();
                 }
                 if (moveSpeed <= 30)
                     moveSpeed += 0.03f;
@@ -397,7 +397,7 @@ public class GameManager : MonoBehaviour
         SceneManager.LoadScene("GameOverScene");
     }
 
-    public void Collisiion(Collider c)
+    public void Collision(Collider c)
     {
         // Taking rose-gold is what ends the tutorial. After this, instruction is false and the
         // normal scoring branches apply.
@@ -469,7 +469,7 @@ public class GameManager : MonoBehaviour
             else
             {
                 BlockSpawner(20 ,rosegoldlObject);
-                timeLable = 5;
+                timeLabel = 5;
                 instructionText.text = rosegoldInstruction;
             }               
                 DestroyObject(c.gameObject.transform.parent.gameObject);
@@ -496,7 +496,7 @@ public class GameManager : MonoBehaviour
             else
             {
                 BlockSpawner(20,rosegoldlObject);
-                timeLable = 5;
+                timeLabel = 5;
                 instructionText.text = rosegoldInstruction;
             }
             DestroyObject(c.gameObject.transform.parent.gameObject);
@@ -589,7 +589,7 @@ public class GameManager : MonoBehaviour
             if (instruction == true)
             {
                 BlockSpawner(5, bombObject2);
-                timeLable = 5;
+                timeLabel = 5;
                 instructionText.text = "Avoid collecting bombs, they would decrement your hp";
             }
             Destroy(c.gameObject.transform.parent.gameObject);
@@ -607,7 +607,7 @@ public class GameManager : MonoBehaviour
             else
             {
                 BlockSpawner(5, greenObject);
-                timeLable = 5;
+                timeLabel = 5;
                 instructionText.text = "By collecting these coins you are increasing your score";
             }
         }
@@ -630,7 +630,7 @@ public class GameManager : MonoBehaviour
             else
             {
                 BlockSpawner(5, redObject2);
-                timeLable = 5;
+                timeLabel = 5;
                 instructionText.text = "Try to aviod collecting these cubes, they are decrementing your score";
             }
         }
@@ -1160,7 +1160,7 @@ public class GameManager : MonoBehaviour
         stone5.transform.position = new Vector3(rig.transform.position.x - distance, 0, 4);
         stone6.transform.position = new Vector3(rig.transform.position.x - distance, -4, 4);
         // All nine cells are parented to one empty object so the whole row can be removed through
-        // a child's parent. The Collisiion handlers destroy
+        // a child's parent. The Collision handlers destroy
         // c.gameObject.transform.parent.gameObject.
         stone3.transform.SetParent(block.transform);
         stone2.transform.SetParent(block.transform);
@@ -1175,7 +1175,7 @@ public class GameManager : MonoBehaviour
     /// <summary>
     /// This places an extra row further out than Spawner. For example, with distanceToBall 60 and
     /// plusDist 12, the row sits 72 units from the ball. It uses the "2" prefabs, whose tags (Red2,
-    /// Green2, Gold2, Bomb2) follow the separate rules in Collisiion.
+    /// Green2, Gold2, Bomb2) follow the separate rules in Collision.
     /// </summary>
     public void Spawner2(float plusDist)
     {
@@ -1745,15 +1745,15 @@ public class GameManager : MonoBehaviour
         }
     }
     /// <summary>
-    /// This decrements timeLable once per second for as long as the scene runs. Because it only
-    /// ever subtracts 1 from whole numbers, Update can test timeLable == 0 exactly, and that test
+    /// This decrements timeLabel once per second for as long as the scene runs. Because it only
+    /// ever subtracts 1 from whole numbers, Update can test timeLabel == 0 exactly, and that test
     /// holds for exactly one second per message.
     /// </summary>
     private IEnumerator Tmin() // ф-я обратного отсчета (секунды)
     {
         while (true)
         {
-            timeLable--;
+            timeLabel--;
             yield return new WaitForSeconds(1);
         }
     }
@@ -1771,7 +1771,7 @@ public class GameManager : MonoBehaviour
     /// shieldTime reads exactly 6, the value every shield pickup sets. The speed drops to 10 during
     /// the last second, and at 0 or below the saved pre-shield speed is restored.
     /// </summary>
-    void shieldedFuction()
+    void shieldedFunction()
     {
         moveSpeed = 70;
         if (shieldTime <= 0)

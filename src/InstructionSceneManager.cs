@@ -195,7 +195,7 @@ public class InstructionSceneManager : MonoBehaviour {
 		SwitchPlayer ((ObjectEnum)PlayerPrefs.GetInt ("SelectedObject"));
 		rig = player.GetComponent<Rigidbody> ();
 		// Places a 3x3 wall of green pickups 90 units behind the player (60 base plus 30).
-		BLockSpawner (30.0f, greenObject);
+		BlockSpawner (30.0f, greenObject);
 		MuteChecker ();
 		Instance = this;
 	}
@@ -320,7 +320,7 @@ public class InstructionSceneManager : MonoBehaviour {
 	/// <summary>
 	/// Handles what the player touched; each pickup tag may also spawn the next pickup.
 	/// </summary>
-	public void Collisiion(Collider c)
+	public void Collision(Collider c)
 	{
 		if (c.gameObject.tag == "RoseGold") 
 		{
@@ -353,7 +353,7 @@ public class InstructionSceneManager : MonoBehaviour {
 			else if(hp > 0.0f)
 			{
 				hp--;
-				BLockSpawner (18f, goldObject);
+				BlockSpawner (18f, goldObject);
 				DestroyObject (c.gameObject.transform.parent.gameObject);
 			}
 		} 
@@ -366,7 +366,7 @@ public class InstructionSceneManager : MonoBehaviour {
 			GameManager.goldScores = PlayerPrefs.GetInt ("Gold");
 			GameManager.goldScores += increment;
 			PlayerPrefs.SetInt ("Gold", GameManager.goldScores);
-			BLockSpawner (18.0f, rosegoldlObject);
+			BlockSpawner (18.0f, rosegoldlObject);
 			Destroy (c.gameObject.transform.parent.gameObject);
 		}
 			
@@ -392,19 +392,19 @@ public class InstructionSceneManager : MonoBehaviour {
 	/// Builds nine copies in a 3x3 grid on y and z at -4, 0 and 4, all at x equal to player x minus
 	/// 60 minus plusDist, grouped under a new empty parent.
 	/// </summary>
-	public void BLockSpawner(float plusDist, GameObject gameObject)
+	public void BlockSpawner(float plusDist, GameObject prefab)
 	{
 		
 		GameObject parent = new GameObject ();
-		GameObject obj1 = Instantiate (gameObject);
-		GameObject obj2 = Instantiate (gameObject);
-		GameObject obj3 = Instantiate (gameObject);
-		GameObject obj4 = Instantiate (gameObject);
-		GameObject obj5 = Instantiate (gameObject);	
-		GameObject obj6 = Instantiate (gameObject);
-		GameObject obj7 = Instantiate (gameObject);
-		GameObject obj8 = Instantiate (gameObject);
-		GameObject obj9 = Instantiate (gameObject);
+		GameObject obj1 = Instantiate (prefab);
+		GameObject obj2 = Instantiate (prefab);
+		GameObject obj3 = Instantiate (prefab);
+		GameObject obj4 = Instantiate (prefab);
+		GameObject obj5 = Instantiate (prefab);	
+		GameObject obj6 = Instantiate (prefab);
+		GameObject obj7 = Instantiate (prefab);
+		GameObject obj8 = Instantiate (prefab);
+		GameObject obj9 = Instantiate (prefab);
 
 		obj1.transform.position = new Vector3 (rig.transform.position.x - distanceToBall - plusDist, 4f, 0f);
 		obj2.transform.position = new Vector3 (rig.transform.position.x - distanceToBall - plusDist, 0f, 0f);

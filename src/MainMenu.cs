@@ -32,10 +32,10 @@ public class MainMenu : MonoBehaviour {
 	private string enHighScore = "HIGHSCORE";
 	private string chHighscore = "最佳结果";
 	private string English = "ENGLISH";
-	private string Chineese = "汉语";
+	private string Chinese = "汉语";
 	private string enResetHighscore = "RESET HIGHSCORE";
 	private string chResetHighscore = " 取消高分";
-	private string enAudioSettigs = "AUDIO SETTINGS";
+	private string enAudioSettings = "AUDIO SETTINGS";
 	private string chAudioSettings = "录音设置";
 	private string enMuteAudio = "MUTE AUDIO";
 	private string chMuteAudio = "关录音";
@@ -155,10 +155,10 @@ public class MainMenu : MonoBehaviour {
 			optionsT.text = enOptions;
 			qiotT.text = enQuit;
 			// The language button shows the other language, the one a press switches to.
-			Language.text = Chineese;
+			Language.text = Chinese;
 			OptionsH.text = enOptions;
 			resetHighscoreT.text = enResetHighscore;
-			AudioSettingsT.text = enAudioSettigs;
+			AudioSettingsT.text = enAudioSettings;
 			backT.text = enBack;
 			MuteAudioT.text = enMuteAudio;
 			UnmuteAudioT.text = enUnmuteAudio;

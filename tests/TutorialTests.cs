@@ -80,7 +80,7 @@ public class TutorialTests : Play
 
         Run("click Instructions", "wait 3.2");
         InstructionSceneManager level = InstructionSceneManager.Instance;
-        level.BLockSpawner(0f, level.rosegoldlObject);
+        level.BlockSpawner(0f, level.rosegoldlObject);
         Take("RoseGold");
         Run("wait 1.9");
         Assert.Equal("InstructionScene", Engine.sceneName);
