@@ -363,137 +363,137 @@ public class SpaceSphereBehaviour : MonoBehaviour {
 
         //cubes
 
-        float num1 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
-        float num2 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
-        float num3 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
-        float num4 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
+        float rnd1 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
+        float rnd2 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
+        float rnd3 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
+        float rnd4 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
         // This draw goes up to 3.51075, so its bomb band above 3.0 is slightly wider than that of
         // the other cube slots.
-        float num5 = UnityEngine.Random.RandomRange(0.0f, 3.51075f);
-        float num6 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
+        float rnd5 = UnityEngine.Random.RandomRange(0.0f, 3.51075f);
+        float rnd6 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
 
         //spheres
 
-        float num7 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
-        float num8 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
-        float num9 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
+        float rnd7 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
+        float rnd8 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
+        float rnd9 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
 
         // Codes used by the switches below: 1 red, 2 green, 3 bomb, 4 gold, 5 rose-gold.
-        int num10 = 1; //sphere or cube
-        int num11 = 2;
-        int num12 = 3;
-        int num13 = 4;
-        int num14 = 5;
-        int num15 = 0;
-        int num16 = 0;
-        int num17 = 0;
-        int num18 = 0;
-        int num19 = 0;
-        int num20 = 0;
-        int num23 = 0;
-        int num24 = 0;
-        int num25 = 0;
+        int red = 1; //sphere or cube
+        int green = 2;
+        int bomb = 3;
+        int gold = 4;
+        int roseGold = 5;
+        int cell1 = 0;
+        int cell2 = 0;
+        int cell3 = 0;
+        int cell4 = 0;
+        int cell5 = 0;
+        int cell6 = 0;
+        int cell7 = 0;
+        int cell8 = 0;
+        int cell9 = 0;
 
 
 
 
         //spheres
 
-        if (num7 <= 1.0f) {
+        if (rnd7 <= 1.0f) {
 
             // Top slot of the z=-4 column: 0-1 red, 1-2 green, 2-3.5 bomb. Above 3.5 it is gold,
             // which is about 0.2% of draws (0.0075 of 3.5075).
-            num23 = num10;
+            cell7 = red;
         }
-        else if (num7 > 1.0f && num7 <= 2.0f) {
+        else if (rnd7 > 1.0f && rnd7 <= 2.0f) {
 
-            num23 = num11;
+            cell7 = green;
         }
-        else if (num7 > 2.0f && num7 <= 3.0f) {
+        else if (rnd7 > 2.0f && rnd7 <= 3.0f) {
 
-            num23 = num12;
+            cell7 = bomb;
         }
-        else if (num7 > 3.0f && num7 <= 3.5f) {
+        else if (rnd7 > 3.0f && rnd7 <= 3.5f) {
 
-            num23 = num12;
+            cell7 = bomb;
         }
         else {
 
-            num23 = num13;
+            cell7 = gold;
         }
 
         // Middle slot: red on 0-1 and 2-2.8, green on 1-2, rose-gold on 2.8-3.0 (about 5.7% of
         // draws), bomb on 3-3.5, gold above 3.5. This is the only slot in this column that can
         // hold rose-gold.
-        if (num8 <= 1.0f) {
+        if (rnd8 <= 1.0f) {
 
-            num24 = num10;
+            cell8 = red;
         }
-        else if (num8 > 1.0f && num8 <= 2.0f) {
+        else if (rnd8 > 1.0f && rnd8 <= 2.0f) {
 
-            num24 = num11;
+            cell8 = green;
         }
-        else if (num8 > 2.0f && num8 <= 2.8) {
+        else if (rnd8 > 2.0f && rnd8 <= 2.8) {
 
-            num24 = num10;
+            cell8 = red;
         }
-        else if (num8 > 2.8 && num8 <= 3.0f) {
+        else if (rnd8 > 2.8 && rnd8 <= 3.0f) {
 
-            num24 = num14;
+            cell8 = roseGold;
         }
-        else if (num8 > 3.0f && num8 <= 3.5) {
+        else if (rnd8 > 3.0f && rnd8 <= 3.5) {
 
-            num24 = num12;
-        }
-        else {
-
-            num24 = num13;
-        }
-
-
-        if (num9 <= 1.0f) {
-
-
-            num25 = num10;
-        }
-        else if (num9 > 1.0f && num9 <= 2.0f) {
-
-            num25 = num10;
-        }
-        else if (num9 > 2.0f && num9 <= 3.0f) {
-
-            num25 = num11;
-        }
-        else if (num9 > 3.0f && num9 <= 3.5) {
-
-            num25 = num12;
+            cell8 = bomb;
         }
         else {
 
-            num25 = num13;
+            cell8 = gold;
+        }
+
+
+        if (rnd9 <= 1.0f) {
+
+
+            cell9 = red;
+        }
+        else if (rnd9 > 1.0f && rnd9 <= 2.0f) {
+
+            cell9 = red;
+        }
+        else if (rnd9 > 2.0f && rnd9 <= 3.0f) {
+
+            cell9 = green;
+        }
+        else if (rnd9 > 3.0f && rnd9 <= 3.5) {
+
+            cell9 = bomb;
+        }
+        else {
+
+            cell9 = gold;
         }
 
 
         // A column of three reds has its top turned green.
-        if (num23 == num10 && num24 == num10 && num25 == num10) {
+        if (cell7 == red && cell8 == red && cell9 == red) {
 
-            num23 = num11;
+            cell7 = green;
         }
 
         // When a column holds both a bomb and a red, its middle slot becomes green, replacing
         // whatever was drawn there, rose-gold included.
-        if (num23 == num12 || num24 == num12 || num25 == num12) {
+        if (cell7 == bomb || cell8 == bomb || cell9 == bomb) {
 
-            if (num23 == num10 || num24 == num10 || num25 == num10) {
+            if (cell7 == red || cell8 == red || cell9 == red) {
 
-                num24 = num11;
+                cell8 = green;
             }
         }
 
 
         // Every code produced above has a matching case, so none of the nine items stays null. The
         // positioning at the end dereferences all nine and would throw on a null.
-        switch (num23) {
+        switch (cell7) {
 
             case 1:
                 item7 = Instantiate(redObject);
@@ -517,7 +517,7 @@ public class SpaceSphereBehaviour : MonoBehaviour {
 
 
         //spheres
-        switch (num24) {
+        switch (cell8) {
 
             case 1:
 
@@ -546,7 +546,7 @@ public class SpaceSphereBehaviour : MonoBehaviour {
         }
 
 
-        switch (num25) {
+        switch (cell9) {
             case 1:
 
                 item9 = Instantiate(redObject);
@@ -570,76 +570,76 @@ public class SpaceSphereBehaviour : MonoBehaviour {
 
 
         //cubes
-        if (num1 <= 1.0f) {
+        if (rnd1 <= 1.0f) {
 
 
-            num15 = num10;
+            cell1 = red;
         }
-        else if (num1 > 1.0f && num1 <= 2.0f) {
+        else if (rnd1 > 1.0f && rnd1 <= 2.0f) {
 
-            num15 = num11;
+            cell1 = green;
         }
-        else if (num1 > 2.0f && num1 <= 3.0f) {
+        else if (rnd1 > 2.0f && rnd1 <= 3.0f) {
 
-            num15 = num10;
+            cell1 = red;
         }
         else {
 
-            num15 = num12;
+            cell1 = bomb;
         }
 
         // Cube slots: the first is red on 0-1 and 2-3, green on 1-2; the second is red on 0-1,
         // green on 1-3; the third is red on 0-2, green on 2-3. All three are bombs above 3.0,
         // about 14% of draws.
-        if (num2 <= 1.0f) {
+        if (rnd2 <= 1.0f) {
 
-            num16 = num10;
+            cell2 = red;
         }
-        else if (num2 > 1.0f && num2 <= 2.0f) {
+        else if (rnd2 > 1.0f && rnd2 <= 2.0f) {
 
-            num16 = num11;
+            cell2 = green;
         }
-        else if (num2 > 2.0f && num2 <= 3.0f) {
-            num16 = num11;
-        }
-        else {
-
-            num16 = num12;
-        }
-
-        if (num3 <= 1.0f) {
-
-            num17 = num10;
-        }
-        else if (num3 > 1.0f && num3 <= 2.0f) {
-
-            num17 = num10;
-        }
-        else if (num3 > 2.0f && num3 <= 3.0f) {
-
-            num17 = num11;
+        else if (rnd2 > 2.0f && rnd2 <= 3.0f) {
+            cell2 = green;
         }
         else {
 
-            num17 = num12;
+            cell2 = bomb;
+        }
+
+        if (rnd3 <= 1.0f) {
+
+            cell3 = red;
+        }
+        else if (rnd3 > 1.0f && rnd3 <= 2.0f) {
+
+            cell3 = red;
+        }
+        else if (rnd3 > 2.0f && rnd3 <= 3.0f) {
+
+            cell3 = green;
+        }
+        else {
+
+            cell3 = bomb;
         }
 
         // Three reds in this column turn the top one green.
-        if (num15 == num10 && num16 == num10 && num17 == num10) {
+        if (cell1 == red && cell2 == red && cell3 == red) {
 
-            num15 = num11;
+            cell1 = green;
         }
 
-        if (num15 == num12 || num16 == num12 || num17 == num12) {
+        if (cell1 == bomb || cell2 == bomb || cell3 == bomb) {
 
-            if (num15 == num10 || num16 == num10 || num17 == num10) {
+            if (cell1 == red || cell2 == red || cell3 == red) {
 
-                num16 = num11;
+                cell2 = green;
             }
         }
 
         // Cube columns only produce codes 1-3, all handled here and in the next two switches.
-        switch (num15) {
+        switch (cell1) {
 
             case 1:
 
@@ -658,7 +658,7 @@ public class SpaceSphereBehaviour : MonoBehaviour {
         }
 
 
-        switch (num16) {
+        switch (cell2) {
 
             case 1:
 
@@ -676,7 +676,7 @@ public class SpaceSphereBehaviour : MonoBehaviour {
                 break;
         }
 
-        switch (num17) {
+        switch (cell3) {
             case 1:
 
                 item3 = Instantiate(redObject);
@@ -694,71 +694,71 @@ public class SpaceSphereBehaviour : MonoBehaviour {
         }
 
 
-        if (num4 <= 1.0f) {
+        if (rnd4 <= 1.0f) {
 
-            num18 = num10;
+            cell4 = red;
         }
-        else if (num4 > 1.0f && num4 <= 2.0f) {
+        else if (rnd4 > 1.0f && rnd4 <= 2.0f) {
 
-            num18 = num11;
+            cell4 = green;
         }
-        else if (num4 > 2.0f && num4 <= 3.0f) {
+        else if (rnd4 > 2.0f && rnd4 <= 3.0f) {
 
-            num18 = num10;
-        }
-        else {
-
-            num18 = num12;
-        }
-
-        if (num5 <= 1.0f) {
-
-            num19 = num10;
-        }
-        else if (num5 > 1.0f && num5 <= 2.0f) {
-
-            num19 = num11;
-        }
-        else if (num5 > 2.0f && num5 <= 3.0f) {
-            num19 = num11;
+            cell4 = red;
         }
         else {
 
-            num19 = num12;
+            cell4 = bomb;
         }
 
-        if (num6 <= 1.0f) {
+        if (rnd5 <= 1.0f) {
 
-            num20 = num10;
+            cell5 = red;
         }
-        else if (num6 > 1.0f && num6 <= 2.0f) {
+        else if (rnd5 > 1.0f && rnd5 <= 2.0f) {
 
-            num20 = num10;
+            cell5 = green;
         }
-        else if (num6 > 2.0f && num6 <= 3.0f) {
-
-            num20 = num11;
+        else if (rnd5 > 2.0f && rnd5 <= 3.0f) {
+            cell5 = green;
         }
         else {
 
-            num20 = num12;
+            cell5 = bomb;
         }
 
-        if (num18 == num10 && num19 == num10 && num20 == num10) {
+        if (rnd6 <= 1.0f) {
 
-            num18 = num11;
+            cell6 = red;
+        }
+        else if (rnd6 > 1.0f && rnd6 <= 2.0f) {
+
+            cell6 = red;
+        }
+        else if (rnd6 > 2.0f && rnd6 <= 3.0f) {
+
+            cell6 = green;
+        }
+        else {
+
+            cell6 = bomb;
         }
 
-        if (num18 == num12 || num19 == num12 || num20 == num12) {
+        if (cell4 == red && cell5 == red && cell6 == red) {
 
-            if (num18 == num10 || num19 == num10 || num20 == num10) {
+            cell4 = green;
+        }
 
-                num19 = num14;
+        if (cell4 == bomb || cell5 == bomb || cell6 == bomb) {
+
+            if (cell4 == red || cell5 == red || cell6 == red) {
+
+                cell5 = roseGold;
             }
         }
 
 
-        switch (num18) {
+        switch (cell4) {
 
             case 1:
 
@@ -777,7 +777,7 @@ public class SpaceSphereBehaviour : MonoBehaviour {
         }
 
 
-        switch (num19) {
+        switch (cell5) {
             case 1:
 
                 item5 = Instantiate(redObject);
@@ -799,7 +799,7 @@ public class SpaceSphereBehaviour : MonoBehaviour {
                 break;
         }
 
-        switch (num20) {
+        switch (cell6) {
 
             case 1:
 
@@ -869,125 +869,125 @@ public class SpaceSphereBehaviour : MonoBehaviour {
 
         //cubes
 
-        float num1 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
-        float num2 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
-        float num3 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
-        float num4 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
-        float num5 = UnityEngine.Random.RandomRange(0.0f, 3.51075f);
-        float num6 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
+        float rnd1 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
+        float rnd2 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
+        float rnd3 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
+        float rnd4 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
+        float rnd5 = UnityEngine.Random.RandomRange(0.0f, 3.51075f);
+        float rnd6 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
 
         //spheres
 
-        float num7 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
-        float num8 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
-        float num9 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
+        float rnd7 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
+        float rnd8 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
+        float rnd9 = UnityEngine.Random.RandomRange(0.0f, 3.5075f);
 
-        int num10 = 1; //sphere or cube
-        int num11 = 2;
-        int num12 = 3;
-        int num13 = 4;
+        int red = 1; //sphere or cube
+        int green = 2;
+        int bomb = 3;
+        int gold = 4;
 
         //cubes
-        int num15 = 0;
-        int num16 = 0;
-        int num17 = 0;
-        int num18 = 0;
-        int num19 = 0;
-        int num20 = 0;
-        int num24 = 0;
-        int num25 = 0;
-        int num23 = 0;
+        int cell1 = 0;
+        int cell2 = 0;
+        int cell3 = 0;
+        int cell4 = 0;
+        int cell5 = 0;
+        int cell6 = 0;
+        int cell8 = 0;
+        int cell9 = 0;
+        int cell7 = 0;
 
 
         //spheres
 
-        if (num7 <= 1.0f) {
+        if (rnd7 <= 1.0f) {
 
             // Top slot: red on 0-1 and 2-3, green on 1-2, bomb on 3-3.5, gold above 3.5.
-            num23 = num10;
+            cell7 = red;
         }
-        else if (num7 > 1.0f && num7 <= 2.0f) {
+        else if (rnd7 > 1.0f && rnd7 <= 2.0f) {
 
-            num23 = num11;
+            cell7 = green;
         }
-        else if (num7 > 2.0f && num7 <= 3.0f) {
+        else if (rnd7 > 2.0f && rnd7 <= 3.0f) {
 
-            num23 = num10;
+            cell7 = red;
         }
-        else if (num7 > 3.0f && num7 <= 3.5f) {
+        else if (rnd7 > 3.0f && rnd7 <= 3.5f) {
 
-            num23 = num12;
+            cell7 = bomb;
         }
         else {
 
-            num23 = num13;
+            cell7 = gold;
         }
 
         // Middle slot: red on 0-1, green on 1-3, bomb on 3-3.5, gold above 3.5.
-        if (num8 <= 1.0f) {
+        if (rnd8 <= 1.0f) {
 
-            num24 = num10;
+            cell8 = red;
         }
-        else if (num8 > 1.0f && num8 <= 2.0f) {
+        else if (rnd8 > 1.0f && rnd8 <= 2.0f) {
 
-            num24 = num11;
+            cell8 = green;
         }
-        else if (num8 > 2.0f && num8 <= 3.0f) {
+        else if (rnd8 > 2.0f && rnd8 <= 3.0f) {
 
-            num24 = num11;
+            cell8 = green;
         }
-        else if (num8 > 3.0f && num8 <= 3.5) {
+        else if (rnd8 > 3.0f && rnd8 <= 3.5) {
 
-            num24 = num12;
-        }
-        else {
-
-            num24 = num13;
-        }
-
-
-        if (num9 <= 1.0f) {
-
-
-            num25 = num10;
-        }
-        else if (num9 > 1.0f && num9 <= 2.0f) {
-
-            num25 = num10;
-        }
-        else if (num9 > 2.0f && num9 <= 3.0f) {
-
-            num25 = num11;
-        }
-        else if (num9 > 3.0f && num9 <= 3.5) {
-
-            num25 = num12;
+            cell8 = bomb;
         }
         else {
 
-            num25 = num13;
+            cell8 = gold;
+        }
+
+
+        if (rnd9 <= 1.0f) {
+
+
+            cell9 = red;
+        }
+        else if (rnd9 > 1.0f && rnd9 <= 2.0f) {
+
+            cell9 = red;
+        }
+        else if (rnd9 > 2.0f && rnd9 <= 3.0f) {
+
+            cell9 = green;
+        }
+        else if (rnd9 > 3.0f && rnd9 <= 3.5) {
+
+            cell9 = bomb;
+        }
+        else {
+
+            cell9 = gold;
         }
 
 
         // Same fix-ups as Spawner: no all-red column, and a column mixing bomb and red gets a
         // green middle.
-        if (num23 == num10 && num24 == num10 && num25 == num10) {
+        if (cell7 == red && cell8 == red && cell9 == red) {
 
-            num23 = num11;
+            cell7 = green;
         }
 
-        if (num23 == num12 || num24 == num12 || num25 == num12) {
+        if (cell7 == bomb || cell8 == bomb || cell9 == bomb) {
 
-            if (num23 == num10 || num24 == num10 || num25 == num10) {
+            if (cell7 == red || cell8 == red || cell9 == red) {
 
-                num24 = num11;
+                cell8 = green;
             }
         }
 
 
         // Codes 1-4 all have cases in these three switches, so no item stays null before
         // positioning.
-        switch (num23) {
+        switch (cell7) {
 
             case 1:
                 item7 = Instantiate(redObject2);
@@ -1010,7 +1010,7 @@ public class SpaceSphereBehaviour : MonoBehaviour {
         }
 
 
-        switch (num24) {
+        switch (cell8) {
 
             case 1:
 
@@ -1034,7 +1034,7 @@ public class SpaceSphereBehaviour : MonoBehaviour {
         }
 
 
-        switch (num25) {
+        switch (cell9) {
             case 1:
 
                 item9 = Instantiate(redObject2);
@@ -1058,71 +1058,71 @@ public class SpaceSphereBehaviour : MonoBehaviour {
 
 
         //cubes
-        if (num1 <= 1.0f) {
+        if (rnd1 <= 1.0f) {
 
-            num15 = num10;
+            cell1 = red;
         }
-        else if (num1 > 1.0f && num1 <= 2.0f) {
+        else if (rnd1 > 1.0f && rnd1 <= 2.0f) {
 
-            num15 = num11;
+            cell1 = green;
         }
-        else if (num1 > 2.0f && num1 <= 3.0f) {
-            num15 = num10;
-        }
-        else {
-
-            num15 = num12;
-        }
-
-        if (num2 <= 1.0f) {
-
-            num16 = num10;
-        }
-        else if (num2 > 1.0f && num2 <= 2.0f) {
-
-            num16 = num11;
-        }
-        else if (num2 > 2.0f && num2 <= 3.0f) {
-            num16 = num11;
+        else if (rnd1 > 2.0f && rnd1 <= 3.0f) {
+            cell1 = red;
         }
         else {
 
-            num16 = num12;
+            cell1 = bomb;
         }
 
-        if (num3 <= 1.0f) {
+        if (rnd2 <= 1.0f) {
 
-            num17 = num10;
+            cell2 = red;
         }
-        else if (num3 > 1.0f && num3 <= 2.0f) {
+        else if (rnd2 > 1.0f && rnd2 <= 2.0f) {
 
-            num17 = num10;
+            cell2 = green;
         }
-        else if (num3 > 2.0f && num3 <= 3.0f) {
-
-            num17 = num11;
+        else if (rnd2 > 2.0f && rnd2 <= 3.0f) {
+            cell2 = green;
         }
         else {
 
-            num17 = num12;
+            cell2 = bomb;
         }
 
-        if (num15 == num10 && num16 == num10 && num17 == num10) {
+        if (rnd3 <= 1.0f) {
 
-            num15 = num11;
+            cell3 = red;
+        }
+        else if (rnd3 > 1.0f && rnd3 <= 2.0f) {
+
+            cell3 = red;
+        }
+        else if (rnd3 > 2.0f && rnd3 <= 3.0f) {
+
+            cell3 = green;
+        }
+        else {
+
+            cell3 = bomb;
+        }
+
+        if (cell1 == red && cell2 == red && cell3 == red) {
+
+            cell1 = green;
         }
 
         // Here || is used throughout, so any bomb together with any red turns the middle slot
         // green.
-        if (num15 == num12 || num16 == num12 || num17 == num12) {
+        if (cell1 == bomb || cell2 == bomb || cell3 == bomb) {
 
-            if (num15 == num10 || num16 == num10 || num17 == num10) {
+            if (cell1 == red || cell2 == red || cell3 == red) {
 
-                num16 = num11;
+                cell2 = green;
             }
         }
 
-        switch (num15) {
+        switch (cell1) {
 
             case 1:
 
@@ -1141,7 +1141,7 @@ public class SpaceSphereBehaviour : MonoBehaviour {
         }
 
 
-        switch (num16) {
+        switch (cell2) {
 
             case 1:
 
@@ -1159,7 +1159,7 @@ public class SpaceSphereBehaviour : MonoBehaviour {
                 break;
         }
 
-        switch (num17) {
+        switch (cell3) {
             case 1:
 
                 item3 = Instantiate(redObject2);
@@ -1177,72 +1177,72 @@ public class SpaceSphereBehaviour : MonoBehaviour {
         }
 
 
-        if (num4 <= 1.0f) {
+        if (rnd4 <= 1.0f) {
 
-            num18 = num10;
+            cell4 = red;
         }
-        else if (num4 > 1.0f && num4 <= 2.0f) {
+        else if (rnd4 > 1.0f && rnd4 <= 2.0f) {
 
-            num18 = num11;
+            cell4 = green;
         }
-        else if (num4 > 2.0f && num4 <= 3.0f) {
+        else if (rnd4 > 2.0f && rnd4 <= 3.0f) {
 
-            num18 = num10;
-        }
-        else {
-
-            num18 = num12;
-        }
-
-        if (num5 <= 1.0f) {
-
-            num19 = num10;
-        }
-        else if (num5 > 1.0f && num5 <= 2.0f) {
-
-            num19 = num11;
-        }
-        else if (num5 > 2.0f && num5 <= 3.0f) {
-            num19 = num11;
+            cell4 = red;
         }
         else {
 
-            num19 = num12;
+            cell4 = bomb;
         }
 
-        if (num6 <= 1.0f) {
+        if (rnd5 <= 1.0f) {
 
-            num20 = num10;
+            cell5 = red;
         }
-        else if (num6 > 1.0f && num6 <= 2.0f) {
+        else if (rnd5 > 1.0f && rnd5 <= 2.0f) {
 
-            num20 = num10;
+            cell5 = green;
         }
-        else if (num6 > 2.0f && num6 <= 3.0f) {
-
-            num20 = num11;
+        else if (rnd5 > 2.0f && rnd5 <= 3.0f) {
+            cell5 = green;
         }
         else {
 
-            num20 = num12;
+            cell5 = bomb;
         }
 
-        if (num18 == num10 && num19 == num10 && num20 == num10) {
+        if (rnd6 <= 1.0f) {
 
-            num18 = num11;
+            cell6 = red;
+        }
+        else if (rnd6 > 1.0f && rnd6 <= 2.0f) {
+
+            cell6 = red;
+        }
+        else if (rnd6 > 2.0f && rnd6 <= 3.0f) {
+
+            cell6 = green;
+        }
+        else {
+
+            cell6 = bomb;
+        }
+
+        if (cell4 == red && cell5 == red && cell6 == red) {
+
+            cell4 = green;
         }
 
         // A column with a bomb and a red gets a green middle slot.
-        if (num18 == num12 || num19 == num12 || num20 == num12) {
+        if (cell4 == bomb || cell5 == bomb || cell6 == bomb) {
 
-            if (num18 == num10 || num19 == num10 || num20 == num10) {
+            if (cell4 == red || cell5 == red || cell6 == red) {
 
-                num19 = num11;
+                cell5 = green;
             }
         }
 
 
-        switch (num18) {
+        switch (cell4) {
 
             case 1:
 
@@ -1261,7 +1261,7 @@ public class SpaceSphereBehaviour : MonoBehaviour {
         }
 
 
-        switch (num19) {
+        switch (cell5) {
             case 1:
 
                 item5 = Instantiate(redObject2);
@@ -1278,7 +1278,7 @@ public class SpaceSphereBehaviour : MonoBehaviour {
                 break;
         }
 
-        switch (num20) {
+        switch (cell6) {
 
             case 1:
 
